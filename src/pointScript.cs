@@ -1,9 +1,9 @@
 using UnityEngine;
 public class pointScript : MonoBehaviour
 {
-    AudioSource ad1;
-    AudioSource ad2;
-    AudioSource ad3;
+    AudioSource checkPointSound;
+    AudioSource winSound;
+    AudioSource loseSound;
     int nextPoint;
     /// <summary>
     /// Static, so every instance shares one result; the first finish or hurdle hit blocks any later
@@ -19,9 +19,9 @@ public class pointScript : MonoBehaviour
     private void OnEnable()
     {
         gm = FindObjectOfType<GamePlayScript>();
-        ad1 = GameObject.Find("checkPointSoundEffect").GetComponent<AudioSource>();
-        ad2 = GameObject.Find("winerSoundEffect").GetComponent<AudioSource>();
-        ad3 = GameObject.Find("LoseAudioEffect").GetComponent<AudioSource>();
+        checkPointSound = GameObject.Find("checkPointSoundEffect").GetComponent<AudioSource>();
+        winSound = GameObject.Find("winerSoundEffect").GetComponent<AudioSource>();
+        loseSound = GameObject.Find("LoseAudioEffect").GetComponent<AudioSource>();
         nextPoint = 0;
         over = false;
         timlimit = false;
@@ -32,7 +32,7 @@ public class pointScript : MonoBehaviour
         {
             if (!over)
             {
-                ad2.Play();
+                winSound.Play();
                 // Kinematic stops physics from moving the car after the finish.
                 VehicleManager.SelectedCar.GetComponent<Rigidbody>().isKinematic = true;
                 FindObjectOfType<GamePlayScript>().ShowGameComplete();
@@ -43,7 +43,7 @@ public class pointScript : MonoBehaviour
         {
             if (!over)
             {
-                ad3.Play();
+                loseSound.Play();
                 GamePlayScript.GameComplete = true;
                 FindObjectOfType<GamePlayScript>().ShowGameOver();
                 over = true;
